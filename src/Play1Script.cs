@@ -1738,9 +1738,9 @@ public class Play1Script : MonoBehaviour {
 	void PlayFail() {
 		Text textGO = ScoreGO.GetComponent<Text>();
 		textGO.text = CrScore.ToString();
-		Au[80 + BienChayAu[10] + chedosound].Play();
-		Au[160 + BienChayAu[20] + chedosound].Play();
-		Au[240 + BienChayAu[30] + chedosound].Play();
+		Au[10*8+4 + BienChayAu[10] + chedosound].Play();
+		Au[20*8+4 + BienChayAu[20] + chedosound].Play();
+		Au[30*8+4 + BienChayAu[30] + chedosound].Play();
 	}
 	
 	void BlinkB(string BtBl, Sprite Colo) {
@@ -1851,6 +1851,63 @@ public class Play1Script : MonoBehaviour {
 			KTBlink = true;
 			PlayFail();
 			KetThuc = true;
+		}
+		// While a round runs every row falls. A row that drops a row step below the Button1 height
+		// goes back up on top and is painted with the next entry; a row that drops below the
+		// Button1 height with a black tile still in it ends the round.
+		if (BatDau && !KetThuc) {
+			for (int x = 1; x < 21; x++) {
+				gox = GameObject.Find("Button" + x);
+				Vt3Tam = gox.transform.position;
+				Vt3Tam.y -= Speed*Time.deltaTime;
+				gox.transform.position = Vt3Tam;
+			}
+			for (int h = 1; h < 21; h += 4) {
+				gox = GameObject.Find("Button" + h);
+				for (int x = h; x < h+4; x++) {
+					imx = GameObject.Find("Button" + x).GetComponent<Image>();
+					if (imx.sprite == BlackS && gox.transform.position.y < Vt3Day1.y && !KTChuyenNguoc) {
+						ButtonBiBlink = "Button" + x;
+						MauBiBlink = BlackS;
+						PlayFail();
+						Speed = 0f;
+						KTChuyenNguoc = true;
+					}
+				}
+				if (gox.transform.position.y < Vt3Day1.y - kc) {
+					if (BienChayMau<DoDaiBai-1) {
+						BienChayMau++;
+					} else {
+						BienChayMau = 0;
+					}
+					if (PosRD<100) {
+						PosRD++;
+					} else {
+						PosRD = 0;
+					}
+					int Den1 = h + RanDArray[PosRD] - 1;
+					int Den2 = Den1;
+					if (MotHai[BienChayMau]==2) {
+						// Columns 1 and 3, 1 and 4, or 2 and 4, as Play2Script draws its doubles.
+						int k1 = UnityEngine.Random.Range(0, 3);
+						Den1 = h + k1/2;
+						Den2 = h + 2 + (k1+1)/2;
+					}
+					for (int x = h; x < h+4; x++) {
+						gox1 = GameObject.Find("Button" + x);
+						Vt3Tam1 = gox1.transform.position;
+						Vt3Tam1.y += 5*kc;
+						gox1.transform.position = Vt3Tam1;
+						imx1 = gox1.GetComponent<Image>();
+						if (x==Den1 || x==Den2) {
+							imx1.sprite = BlackS;
+						} else {
+							imx1.sprite = WhiteS;
+						}
+					}
+					NhomBi = h;
+				}
+			}
 		}
 		// Moves every button up by one row step. The NhomBi row is then reset to the Button1
 		// height and painted white, and the round ends.
