@@ -7,12 +7,10 @@ namespace UnityEngine
 {
 	public class AndroidJavaObject
 	{
-		protected string className;
-		Dictionary<string, object> values = new Dictionary<string, object> ();
+		internal Dictionary<string, object> values = new Dictionary<string, object> ();
 
 		public AndroidJavaObject (string className, params object[] args)
 		{
-			this.className = className;
 		}
 
 		public void Call (string methodName, params object[] args)
@@ -55,9 +53,8 @@ namespace UnityEngine
 
 		public T CallStatic<T> (string methodName, params object[] args)
 		{
-			var chooser = new AndroidJavaObject (className);
-			chooser.Call<AndroidJavaObject> ("intent", args [0]);
-			chooser.Call<AndroidJavaObject> ("title", args [1]);
+			var chooser = new AndroidJavaObject ("android.content.Intent");
+			chooser.values ["intent"] = args [0];
 			return (T)(object)chooser;
 		}
 	}
