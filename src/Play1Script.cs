@@ -1853,8 +1853,8 @@ public class Play1Script : MonoBehaviour {
 			KetThuc = true;
 		}
 		// While a round runs every row falls. A row that drops a row step below the Button1 height
-		// goes back up on top and is painted with the next entry; a row that drops below the
-		// Button1 height with a black tile still in it ends the round.
+		// goes back up on top and is painted with the next entry; if a black tile is still in it,
+		// the round ends instead and that row becomes NhomBi.
 		if (BatDau && !KetThuc) {
 			for (int x = 1; x < 21; x++) {
 				gox = GameObject.Find("Button" + x);
@@ -1866,15 +1866,16 @@ public class Play1Script : MonoBehaviour {
 				gox = GameObject.Find("Button" + h);
 				for (int x = h; x < h+4; x++) {
 					imx = GameObject.Find("Button" + x).GetComponent<Image>();
-					if (imx.sprite == BlackS && gox.transform.position.y < Vt3Day1.y && !KTChuyenNguoc) {
+					if (imx.sprite == BlackS && gox.transform.position.y < Vt3Day1.y - kc && !KTChuyenNguoc) {
 						ButtonBiBlink = "Button" + x;
 						MauBiBlink = BlackS;
 						PlayFail();
 						Speed = 0f;
 						KTChuyenNguoc = true;
+						NhomBi = h;
 					}
 				}
-				if (gox.transform.position.y < Vt3Day1.y - kc) {
+				if (gox.transform.position.y < Vt3Day1.y - kc && !KTChuyenNguoc) {
 					if (BienChayMau<DoDaiBai-1) {
 						BienChayMau++;
 					} else {
@@ -1905,7 +1906,6 @@ public class Play1Script : MonoBehaviour {
 							imx1.sprite = WhiteS;
 						}
 					}
-					NhomBi = h;
 				}
 			}
 		}

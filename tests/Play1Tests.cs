@@ -73,8 +73,8 @@ public class Play1Tests : Game
 			Assert.Equal ((blink, colour), (Round.ButtonBiBlink, Round.MauBiBlink.name));
 			Assert.Equal (new[] { "sound s11", "sound s21", "sound s31" }, Lines.SkipWhile (l => l != "sound s11").Take (3));
 			if (fell) {
-				Assert.Equal (240f, Y ("Button" + Round.NhomBi));
-				Assert.InRange (Y (blink), 240f, 720f);
+				float lowest = Enumerable.Range (1, 20).Min (x => Y ("Button" + x));
+				Assert.Equal ((240f, 240f, 240f), (Y ("Button" + Round.NhomBi), Y (blink), lowest));
 			}
 			var seen = new HashSet<string> ();
 			for (int frame = 0; frame < 12; frame++) {
