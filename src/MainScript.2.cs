@@ -574,6 +574,7 @@ public partial class MainScript : MonoBehaviour {
 				CanADS.enabled = false;
 			}else if(CanSong.enabled){
 				CanSong.enabled = false;
+				AdmobMIRETRA._showBanner ();
 			}else if(!CanQuit.enabled){
 				CanQuit.enabled = true;
 			}else{

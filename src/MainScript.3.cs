@@ -53,12 +53,8 @@ public partial class MainScript : MonoBehaviour
             Social.ReportScore( PlayerPrefs.GetInt("HighScorePlay1"), "LEADERBOARD_ID_1", success => { });
             Social.ReportScore( PlayerPrefs.GetInt("HighScorePlay2"), "LEADERBOARD_ID_2", success => { });
             Social.ReportScore( PlayerPrefs.GetInt("HighScorePlay3"), "LEADERBOARD_ID_3", success => { });
-            // ShowLeaderboardUI is called more than once, and between reports. The scores for
-            // boards 4 and 5 are sent after the first call.
-            Social.ShowLeaderboardUI();
             Social.ReportScore( PlayerPrefs.GetInt("HighScorePlay4"), "LEADERBOARD_ID_4", success => { });
             Social.ReportScore( PlayerPrefs.GetInt("HighScorePlay5"), "LEADERBOARD_ID_5", success => { });
-            Social.ShowLeaderboardUI();
             Social.ShowLeaderboardUI();
             
         }

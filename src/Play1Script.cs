@@ -131,13 +131,11 @@ public class Play1Script : MonoBehaviour {
 		});
 		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"), "LEADERBOARD_ID_PLAY3", (bool success) => {
 		});
-		Social.ShowLeaderboardUI();
 		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"), "LEADERBOARD_ID_PLAY4", (bool success) => {
 		});
 		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay5"), "LEADERBOARD_ID_PLAY5", (bool success) => {
 		});
     	Social.ShowLeaderboardUI();
-		Social.ShowLeaderboardUI();
     }
 	/// <summary>
 	/// Reads the "input" text asset as records of four lines: id, title, artist, note line. It
@@ -516,7 +514,7 @@ public class Play1Script : MonoBehaviour {
 					gox1 = GameObject.Find("Button" + x);
 					imx1 = gox1.GetComponent<Image>();
 					if (imx1.sprite == BlackS) {
-						if (gox.transform.position.y > gox1.transform.position.y) {
+						if ((gox.transform.position.y > gox1.transform.position.y) && (!KetThuc)){
 							Speed = 0f;
 							
 							KetThuc = true;
@@ -581,7 +579,7 @@ public class Play1Script : MonoBehaviour {
 					gox1 = GameObject.Find("Button" + x);
 					imx1 = gox1.GetComponent<Image>();
 					if (imx1.sprite == BlackS) {
-						if (gox.transform.position.y > gox1.transform.position.y) {
+						if ((gox.transform.position.y > gox1.transform.position.y) && (!KetThuc)){
 							Speed = 0f;
 							
 							KetThuc = true;
@@ -642,7 +640,7 @@ public class Play1Script : MonoBehaviour {
 					gox1 = GameObject.Find("Button" + x);
 					imx1 = gox1.GetComponent<Image>();
 					if (imx1.sprite == BlackS) {
-						if (gox.transform.position.y > gox1.transform.position.y) {
+						if ((gox.transform.position.y > gox1.transform.position.y) && (!KetThuc)){
 							Speed = 0f;
 							
 							KetThuc = true;
@@ -703,7 +701,7 @@ public class Play1Script : MonoBehaviour {
 					gox1 = GameObject.Find("Button" + x);
 					imx1 = gox1.GetComponent<Image>();
 					if (imx1.sprite == BlackS) {
-						if (gox.transform.position.y > gox1.transform.position.y) {
+						if ((gox.transform.position.y > gox1.transform.position.y) && (!KetThuc)){
 							Speed = 0f;
 							
 							KetThuc = true;

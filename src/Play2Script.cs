@@ -140,7 +140,6 @@ public class Play2Script : MonoBehaviour {
         Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"), "LEADERBOARD_PLAY3_ID", (bool success) =>
         {
         });
-        Social.ShowLeaderboardUI();
         Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"), "LEADERBOARD_PLAY4_ID", (bool success) =>
         {
         });
@@ -148,7 +147,6 @@ public class Play2Script : MonoBehaviour {
         {
         });
         Social.ShowLeaderboardUI();
-		Social.ShowLeaderboardUI();
 
 
 

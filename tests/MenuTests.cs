@@ -145,7 +145,7 @@ public class MenuTests : Game
 		Do ("TopClick");
 		Assert.Equal ((1, 1), (Pref ("PlayGame"), Pref ("DaLogin")));
 		Assert.Equal ("PlayGameGachS", Sprite ("ButtonPlayGame"));
-		Assert.Equal (new[] { "score 0 to LEADERBOARD_ID_0", "score 0 to LEADERBOARD_ID_1", "score 9999 to LEADERBOARD_ID_2", "score 9999 to LEADERBOARD_ID_3", "leaderboard shown", "score 0 to LEADERBOARD_ID_4", "score 0 to LEADERBOARD_ID_5", "leaderboard shown", "leaderboard shown" }, Lines.SkipWhile (l => l != "signed in").Skip (1));
+		Assert.Equal (new[] { "score 0 to LEADERBOARD_ID_0", "score 0 to LEADERBOARD_ID_1", "score 9999 to LEADERBOARD_ID_2", "score 9999 to LEADERBOARD_ID_3", "score 0 to LEADERBOARD_ID_4", "score 0 to LEADERBOARD_ID_5", "leaderboard shown" }, Lines.SkipWhile (l => l != "signed in").Skip (1));
 	}
 
 	[Fact]
