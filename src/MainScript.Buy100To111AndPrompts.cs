@@ -22,18 +22,18 @@ public partial class MainScript : MonoBehaviour
             var method = MethodBase.GetCurrentMethod();
             // This skips the 9-character "ButtonBuy" prefix and drops the 2-character "CL" suffix.
             // For example, "ButtonBuy100CL" has 14 characters, so Substring(9, 3) gives "100".
-            var child = method.Name.Substring(9, method.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + child).GetComponent<Image>();
+            var slot = method.Name.Substring(9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             // Hiding the lock image and the buy button's graphic is what marks the song as owned
             // on screen.
             imt.enabled = false;
-            btt = GameObject.Find("ButtonBuy" + child).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             // Only the button's image is disabled. The Button component itself stays enabled.
             btt.image.enabled = false;
             // ThuTuBai maps the on-screen slot number to the index used in the saved key, so the
             // purchase flag follows that mapped value rather than the slot. The number must be a
             // valid index into ThuTuBai.
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(child)].ToString(), 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
             // The balance is read again here rather than reused from the check above, and the
             // lower value is written back. For example, 1600 becomes 100.
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
@@ -44,7 +44,7 @@ public partial class MainScript : MonoBehaviour
             BuyS.Play();
             // The play button for this song is looked up by the same number. It is enabled last,
             // after the purchase has been recorded.
-            btt = GameObject.Find("Button" + child).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -62,17 +62,17 @@ public partial class MainScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
             var method = MethodBase.GetCurrentMethod();
-            var child = method.Name.Substring(9, method.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + child).GetComponent<Image>();
+            var slot = method.Name.Substring(9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
-            btt = GameObject.Find("ButtonBuy" + child).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(child)].ToString(), 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
             BuyS.Play();
-            btt = GameObject.Find("Button" + child).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -88,17 +88,17 @@ public partial class MainScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
             var method = MethodBase.GetCurrentMethod();
-            var child = method.Name.Substring(9, method.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + child).GetComponent<Image>();
+            var slot = method.Name.Substring(9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
-            btt = GameObject.Find("ButtonBuy" + child).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(child)].ToString(), 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
             BuyS.Play();
-            btt = GameObject.Find("Button" + child).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -111,17 +111,17 @@ public partial class MainScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
             var method = MethodBase.GetCurrentMethod();
-            var child = method.Name.Substring(9, method.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + child).GetComponent<Image>();
+            var slot = method.Name.Substring(9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
-            btt = GameObject.Find("ButtonBuy" + child).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(child)].ToString(), 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
             BuyS.Play();
-            btt = GameObject.Find("Button" + child).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -134,17 +134,17 @@ public partial class MainScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
             var method = MethodBase.GetCurrentMethod();
-            var child = method.Name.Substring(9, method.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + child).GetComponent<Image>();
+            var slot = method.Name.Substring(9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
-            btt = GameObject.Find("ButtonBuy" + child).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(child)].ToString(), 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
             BuyS.Play();
-            btt = GameObject.Find("Button" + child).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -157,17 +157,17 @@ public partial class MainScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
             var method = MethodBase.GetCurrentMethod();
-            var child = method.Name.Substring(9, method.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + child).GetComponent<Image>();
+            var slot = method.Name.Substring(9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
-            btt = GameObject.Find("ButtonBuy" + child).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(child)].ToString(), 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
             BuyS.Play();
-            btt = GameObject.Find("Button" + child).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -180,17 +180,17 @@ public partial class MainScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
             var method = MethodBase.GetCurrentMethod();
-            var child = method.Name.Substring(9, method.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + child).GetComponent<Image>();
+            var slot = method.Name.Substring(9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
-            btt = GameObject.Find("ButtonBuy" + child).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(child)].ToString(), 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
             BuyS.Play();
-            btt = GameObject.Find("Button" + child).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -203,17 +203,17 @@ public partial class MainScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
             var method = MethodBase.GetCurrentMethod();
-            var child = method.Name.Substring(9, method.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + child).GetComponent<Image>();
+            var slot = method.Name.Substring(9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
-            btt = GameObject.Find("ButtonBuy" + child).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(child)].ToString(), 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
             BuyS.Play();
-            btt = GameObject.Find("Button" + child).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -226,17 +226,17 @@ public partial class MainScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
             var method = MethodBase.GetCurrentMethod();
-            var child = method.Name.Substring(9, method.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + child).GetComponent<Image>();
+            var slot = method.Name.Substring(9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
-            btt = GameObject.Find("ButtonBuy" + child).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(child)].ToString(), 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
             BuyS.Play();
-            btt = GameObject.Find("Button" + child).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -249,17 +249,17 @@ public partial class MainScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
             var method = MethodBase.GetCurrentMethod();
-            var child = method.Name.Substring(9, method.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + child).GetComponent<Image>();
+            var slot = method.Name.Substring(9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
-            btt = GameObject.Find("ButtonBuy" + child).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(child)].ToString(), 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
             BuyS.Play();
-            btt = GameObject.Find("Button" + child).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -272,17 +272,17 @@ public partial class MainScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
             var method = MethodBase.GetCurrentMethod();
-            var child = method.Name.Substring(9, method.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + child).GetComponent<Image>();
+            var slot = method.Name.Substring(9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
-            btt = GameObject.Find("ButtonBuy" + child).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(child)].ToString(), 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
             BuyS.Play();
-            btt = GameObject.Find("Button" + child).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -295,17 +295,17 @@ public partial class MainScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
             var method = MethodBase.GetCurrentMethod();
-            var child = method.Name.Substring(9, method.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + child).GetComponent<Image>();
+            var slot = method.Name.Substring(9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
-            btt = GameObject.Find("ButtonBuy" + child).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(child)].ToString(), 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
             BuyS.Play();
-            btt = GameObject.Find("Button" + child).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -322,17 +322,17 @@ public partial class MainScript : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
             var method = MethodBase.GetCurrentMethod();
-            var child = method.Name.Substring(9, method.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + child).GetComponent<Image>();
+            var slot = method.Name.Substring(9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
-            btt = GameObject.Find("ButtonBuy" + child).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(child)].ToString(), 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
             BuyS.Play();
-            btt = GameObject.Find("Button" + child).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else

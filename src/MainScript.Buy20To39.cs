@@ -20,18 +20,18 @@ public partial class MainScript : MonoBehaviour {
 			// This drops the 9-character "ButtonBuy" prefix and the 2-character "CL" suffix.
 			// "ButtonBuy20CL" has 13 characters, so Substring(9, 2) gives "20". Only names with
 			// exactly two characters between prefix and suffix produce the right number.
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
 			// GameObject.Find returns null when no active object has this exact name.
 			// "ImageSong20", "ButtonBuy20" and "Button20" must exist and be active in the scene.
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			// This hides the lock image over the song.
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
 			// The parsed number indexes ThuTuBai, which supplies the name used in the purchase
 			// key. If ThuTuBai has no entry at index 20, this throws after the lock image is
 			// already hidden but before any diamonds are deducted.
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			// The count is read again and written back, using the same price the guard checks.
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
@@ -41,7 +41,7 @@ public partial class MainScript : MonoBehaviour {
 			BuyS.Play();
 			// btt is reused here. From this point it refers to the song's play button, not the buy
 			// button.
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			// Enabling the Button component lets the play button respond to clicks.
 			btt.enabled = true;
 		}
@@ -56,17 +56,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy21CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -79,17 +79,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy22CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -102,17 +102,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy23CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -125,17 +125,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy24CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -148,17 +148,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy25CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -171,17 +171,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy26CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -194,17 +194,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy27CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -217,17 +217,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy28CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -240,17 +240,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy29CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -263,17 +263,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy30CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -286,17 +286,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy31CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -309,17 +309,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy32CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -332,17 +332,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy33CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -355,17 +355,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy34CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -378,17 +378,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy35CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -401,17 +401,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy36CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -424,17 +424,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy37CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -447,17 +447,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy38CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {
@@ -471,17 +471,17 @@ public partial class MainScript : MonoBehaviour {
 	public void ButtonBuy39CL() {
 		if(PlayerPrefs.GetInt("Diamonds")>=1500) {
 			MethodBase CurrentMethodInfo = MethodBase.GetCurrentMethod();
-			string Song = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
-			imt = GameObject.Find("ImageSong"+Song).GetComponent<Image>();
+			string slot = CurrentMethodInfo.Name.Substring(9, CurrentMethodInfo.Name.Length-11);
+			imt = GameObject.Find("ImageSong"+slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy"+Song).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
 			btt.image.enabled = false;
-			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(Song)], 1); 
+			PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)], 1); 
 			PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":"+PlayerPrefs.GetInt("Diamonds");
 			BuyS.Play();
-			btt = GameObject.Find("Button"+Song).GetComponent<Button>();
+			btt = GameObject.Find("Button"+slot).GetComponent<Button>();
 			btt.enabled = true;
 		}
 		else {

@@ -17,21 +17,21 @@ public partial class MainScript : MonoBehaviour
 		// leaves a balance of 0, so this path never drives the balance below zero.
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
+			var method = MethodInfo.GetCurrentMethod ();
 			// Drops the 9-character "ButtonBuy" prefix and the 2-character "CL" suffix.
 			// "ButtonBuy40CL" has length 13, so Substring(9, 2) gives "40". A three-digit name
 			// such as "ButtonBuy100CL" gives Substring(9, 3) = "100".
-			string y = x.Name.Substring (9, x.Name.Length - 11);
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
             // GameObject.Find returns null when no active object has that name, and GetComponent
             // then throws. This lookup and the next one run before anything is saved, so a missing
             // image or buy button leaves the balance untouched.
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			// The purchase flag is keyed by the ThuTuBai entry at index y, not by y itself.
-			// ThuTuBai needs at least y + 1 entries, or this throws before the deduction.
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			// The purchase flag is keyed by the ThuTuBai entry at index slot, not by slot itself.
+			// ThuTuBai needs at least slot + 1 entries, or this throws before the deduction.
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			// This runs after the flag is saved, so from here on the song counts as bought even if
 			// a later lookup throws. Example: 2000 diamonds become 500.
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
@@ -42,7 +42,7 @@ public partial class MainScript : MonoBehaviour
 			BuyS.Play ();
 			// btt is reused here for the song's play button, replacing the buy button it held
 			// above.
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -58,18 +58,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -84,18 +84,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -110,18 +110,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -136,18 +136,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -162,18 +162,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -188,18 +188,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -214,18 +214,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -240,18 +240,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -266,18 +266,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -292,18 +292,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -318,18 +318,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -344,18 +344,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -370,18 +370,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -396,18 +396,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -422,18 +422,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -448,18 +448,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -474,18 +474,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -500,18 +500,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else
@@ -526,18 +526,18 @@ public partial class MainScript : MonoBehaviour
     {        
 		if (PlayerPrefs.GetInt ("Diamonds") >= 1500)
 		{
-			var x = MethodInfo.GetCurrentMethod ();
-			string y = x.Name.Substring (9, x.Name.Length - 11);
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+			var method = MethodInfo.GetCurrentMethod ();
+			string slot = method.Name.Substring (9, method.Name.Length - 11);
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
 			imt.enabled = false;
-			btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+			btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
 			btt.image.enabled=false;
-			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(y)].ToString(), 1);
+			PlayerPrefs.SetInt ("Buy" + ThuTuBai[int.Parse(slot)].ToString(), 1);
 			PlayerPrefs.SetInt ("Diamonds", PlayerPrefs.GetInt ("Diamonds") - 1500);
 			txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
 			txt.text = ":" + PlayerPrefs.GetInt ("Diamonds").ToString();
 			BuyS.Play ();
-			btt = GameObject.Find("Button" + y).GetComponent<Button>();
+			btt = GameObject.Find("Button" + slot).GetComponent<Button>();
 			btt.enabled=true;
 		}
 		else

@@ -15,17 +15,17 @@ public partial class MainScript : MonoBehaviour
   // Drops the 9-character "ButtonBuy" prefix and the 2-character "CL" suffix. For "ButtonBuy60CL"
   // (13 characters) that is Substring(9, 2), giving "60". Renaming the method changes every object
   // name and key used below.
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
   // GameObject.Find returns only active objects. If "ImageSong60" is absent or inactive,
   // GetComponent throws here, before anything is saved.
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
   // Only the button's Image is disabled; the Button component on "ButtonBuy60" is left as it is.
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
   // The saved key takes its number from ThuTuBai at index 60, not from the method number. Across
   // these methods ThuTuBai must hold at least 80 entries, up to index 79.
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   // Reads the balance again rather than reusing the value from the check, and runs after the
   // purchase flag is written.
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
@@ -35,7 +35,7 @@ public partial class MainScript : MonoBehaviour
   BuyS.Play ();
   // Reuses btt for another object. "Button60" is the song's own button, and its Button component
   // is turned on. This lookup runs after both PlayerPrefs writes.
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -48,17 +48,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy61CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -70,17 +70,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy62CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -92,17 +92,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy63CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -114,17 +114,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy64CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -136,17 +136,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy65CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -158,17 +158,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy66CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -180,17 +180,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy67CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -202,17 +202,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy68CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -224,17 +224,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy69CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -246,17 +246,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy70CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -268,17 +268,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy71CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -290,17 +290,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy72CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -312,17 +312,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy73CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -334,17 +334,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy74CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -356,17 +356,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy75CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -378,17 +378,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy76CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -400,17 +400,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy77CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -422,17 +422,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy78CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{
@@ -444,17 +444,17 @@ public partial class MainScript : MonoBehaviour
  /// </summary>
  public void ButtonBuy79CL(){
  if(PlayerPrefs.GetInt ("Diamonds") >= 1500){
-  string MethodName =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
-  imt = GameObject.Find ("ImageSong"+MethodName).GetComponent<Image>();
+  string slot =  MethodInfo.GetCurrentMethod().Name.Substring(9,MethodInfo.GetCurrentMethod().Name.Length-11);
+  imt = GameObject.Find ("ImageSong"+slot).GetComponent<Image>();
   imt.enabled = false;
-  btt = GameObject.Find("ButtonBuy"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
   btt.image.enabled = false;
-  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(MethodName)].ToString (),1);
+  PlayerPrefs.SetInt ("Buy"+ThuTuBai[int.Parse(slot)].ToString (),1);
   PlayerPrefs.SetInt ("Diamonds",PlayerPrefs.GetInt ("Diamonds")-1500);
   txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
   txt.text =":"+PlayerPrefs.GetInt ("Diamonds").ToString ();
   BuyS.Play ();
-  btt = GameObject.Find("Button"+MethodName).GetComponent<Button>();
+  btt = GameObject.Find("Button"+slot).GetComponent<Button>();
   btt.enabled = true;
 
  }else{

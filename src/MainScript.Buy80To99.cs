@@ -15,25 +15,25 @@ public partial class MainScript : MonoBehaviour
         // panel. Exactly 1500 is enough and leaves a balance of 0.
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
             // This strips the 9-character "ButtonBuy" prefix and the 2-character "CL" suffix. For
             // "ButtonBuy80CL" (length 13) it takes 13 - 11 = 2 characters from index 9, giving
             // "80". Any number of digits works as long as the prefix and suffix stay the same.
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
             // GameObject.Find returns only active objects and gives null otherwise, and
             // GetComponent on null then throws. The save and the deduction come after these
             // lookups, so such a failure leaves both the balance and the purchase flag untouched.
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
             // The slot number is used as an index into ThuTuBai, so that array needs at least 100
             // entries to cover slots up to 99. The saved key is "Buy" followed by that entry, not
             // by the slot number itself.
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             // The balance is read again rather than reusing the checked value. With 2000 diamonds
             // this stores 500.
@@ -45,7 +45,7 @@ public partial class MainScript : MonoBehaviour
             BuyS.Play();
             // btt is reused here for the play button "Button80". Enabling its Button component is
             // what lets the bought song be started.
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -62,23 +62,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -95,23 +95,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -128,23 +128,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -160,23 +160,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -192,23 +192,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -224,23 +224,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -256,23 +256,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -288,23 +288,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -320,23 +320,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -353,23 +353,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -385,23 +385,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -417,23 +417,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -449,23 +449,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -481,23 +481,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -513,23 +513,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -545,23 +545,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -577,23 +577,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -609,23 +609,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else
@@ -642,23 +642,23 @@ public partial class MainScript : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Diamonds") >= 1500)
         {
-            System.Reflection.MethodBase x = System.Reflection.MethodBase.GetCurrentMethod();
-            string y = x.Name.Substring(9, x.Name.Length - 11);
+            System.Reflection.MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+            string slot = method.Name.Substring(9, method.Name.Length - 11);
 
-            imt = GameObject.Find("ImageSong" + y).GetComponent<Image>();
+            imt = GameObject.Find("ImageSong" + slot).GetComponent<Image>();
             imt.enabled = false;
 
-            btt = GameObject.Find("ButtonBuy" + y).GetComponent<Button>();
+            btt = GameObject.Find("ButtonBuy" + slot).GetComponent<Button>();
             btt.image.enabled = false;
 
-            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(y)], 1);
+            PlayerPrefs.SetInt("Buy" + ThuTuBai[int.Parse(slot)], 1);
 
             PlayerPrefs.SetInt("Diamonds", PlayerPrefs.GetInt("Diamonds") - 1500);
             txt = GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text = ":" + PlayerPrefs.GetInt("Diamonds");
 
             BuyS.Play();
-            btt = GameObject.Find("Button" + y).GetComponent<Button>();
+            btt = GameObject.Find("Button" + slot).GetComponent<Button>();
             btt.enabled = true;
         }
         else

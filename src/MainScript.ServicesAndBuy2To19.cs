@@ -95,18 +95,18 @@ public partial class MainScript : MonoBehaviour
        { MethodBase method = MethodBase.GetCurrentMethod();
           // The "ButtonBuy" prefix and the "CL" suffix are cut off to get the number. This copy
           // gives "2", which picks ImageSong2, ButtonBuy2, Button2 and ThuTuBai[2].
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
             // GameObject.Find returns null when no object has this exact name. The next line would
             // then throw before any diamonds are spent.
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
             // ThuTuBai turns the button number into the suffix of the stored "Buy" key, so the key
-            // is not "Buy" plus s itself. The array must have more entries than the highest button
+            // is not "Buy" plus slot itself. The array must have more entries than the highest button
             // number, or this line throws after the lock image and buy button are already hidden.
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              // Diamonds are taken only after the unlock flag is written. The check above requires
              // at least 1500, so this step never takes the balance below zero.
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
@@ -120,7 +120,7 @@ public partial class MainScript : MonoBehaviour
             // This runs after the diamonds are taken. If no object named "Button" plus the number
             // exists, the purchase is already saved but the song button stays disabled until
             // something else enables it.
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             // Enabling the play button is what makes the unlocked song selectable in this session.
             btt.enabled=true;
 
@@ -137,20 +137,20 @@ public partial class MainScript : MonoBehaviour
     {  
        if (PlayerPrefs.GetInt("Diamonds")>=1500)
        { MethodBase method = MethodBase.GetCurrentMethod();
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 
@@ -164,20 +164,20 @@ public partial class MainScript : MonoBehaviour
     { 
        if (PlayerPrefs.GetInt("Diamonds")>=1500)
        { MethodBase method = MethodBase.GetCurrentMethod();
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 
@@ -196,20 +196,20 @@ public partial class MainScript : MonoBehaviour
     {       
        if (PlayerPrefs.GetInt("Diamonds")>=1500)
        { MethodBase method = MethodBase.GetCurrentMethod();
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 
@@ -223,20 +223,20 @@ public partial class MainScript : MonoBehaviour
     {   
        if (PlayerPrefs.GetInt("Diamonds")>=1500)
        { MethodBase method = MethodBase.GetCurrentMethod();
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 
@@ -250,20 +250,20 @@ public partial class MainScript : MonoBehaviour
     { 
        if (PlayerPrefs.GetInt("Diamonds")>=1500)
        { MethodBase method = MethodBase.GetCurrentMethod();
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 
@@ -277,20 +277,20 @@ public partial class MainScript : MonoBehaviour
     {   
        if (PlayerPrefs.GetInt("Diamonds")>=1500)
        { MethodBase method = MethodBase.GetCurrentMethod();
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 
@@ -309,20 +309,20 @@ public partial class MainScript : MonoBehaviour
           // then the number, then "CL" (2 characters). For example, "ButtonBuy2CL" has length 12,
           // so Substring(9, 1) gives "2". "ButtonBuy19CL" has length 13, so Substring(9, 2) gives
           // "19".
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 
@@ -336,20 +336,20 @@ public partial class MainScript : MonoBehaviour
     {       
        if (PlayerPrefs.GetInt("Diamonds")>=1500)
        { MethodBase method = MethodBase.GetCurrentMethod();
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 
@@ -363,20 +363,20 @@ public partial class MainScript : MonoBehaviour
     {       
        if (PlayerPrefs.GetInt("Diamonds")>=1500)
        { MethodBase method = MethodBase.GetCurrentMethod();
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 
@@ -390,20 +390,20 @@ public partial class MainScript : MonoBehaviour
     {     
        if (PlayerPrefs.GetInt("Diamonds")>=1500)
        { MethodBase method = MethodBase.GetCurrentMethod();
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 
@@ -417,20 +417,20 @@ public partial class MainScript : MonoBehaviour
     {       
        if (PlayerPrefs.GetInt("Diamonds")>=1500)
        { MethodBase method = MethodBase.GetCurrentMethod();
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 
@@ -444,20 +444,20 @@ public partial class MainScript : MonoBehaviour
     { 
        if (PlayerPrefs.GetInt("Diamonds")>=1500)
        { MethodBase method = MethodBase.GetCurrentMethod();
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 
@@ -471,20 +471,20 @@ public partial class MainScript : MonoBehaviour
     { 
        if (PlayerPrefs.GetInt("Diamonds")>=1500)
        { MethodBase method = MethodBase.GetCurrentMethod();
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 
@@ -498,20 +498,20 @@ public partial class MainScript : MonoBehaviour
     { 
        if (PlayerPrefs.GetInt("Diamonds")>=1500)
        { MethodBase method = MethodBase.GetCurrentMethod();
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 
@@ -525,20 +525,20 @@ public partial class MainScript : MonoBehaviour
     {     
        if (PlayerPrefs.GetInt("Diamonds")>=1500)
        { MethodBase method = MethodBase.GetCurrentMethod();
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 
@@ -552,20 +552,20 @@ public partial class MainScript : MonoBehaviour
     {     
        if (PlayerPrefs.GetInt("Diamonds")>=1500)
        { MethodBase method = MethodBase.GetCurrentMethod();
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 
@@ -579,20 +579,20 @@ public partial class MainScript : MonoBehaviour
     {      
        if (PlayerPrefs.GetInt("Diamonds")>=1500)
        { MethodBase method = MethodBase.GetCurrentMethod();
-          string s= method.Name.Substring(9,method.Name.Length-11);
+          string slot= method.Name.Substring(9,method.Name.Length-11);
 
-            imt=GameObject.Find("ImageSong"+s).GetComponent<Image>();
+            imt=GameObject.Find("ImageSong"+slot).GetComponent<Image>();
             imt.enabled=false;
-            btt=GameObject.Find("ButtonBuy"+s).GetComponent<Button>();
+            btt=GameObject.Find("ButtonBuy"+slot).GetComponent<Button>();
             btt.image.enabled=false;
-            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(s)],1);
+            PlayerPrefs.SetInt("Buy"+ThuTuBai[int.Parse(slot)],1);
              PlayerPrefs.SetInt("Diamonds",PlayerPrefs.GetInt("Diamonds")-1500);
             txt=GameObject.Find("TextDiamonds").GetComponent<Text>();
             txt.text=":"+PlayerPrefs.GetInt("Diamonds");
             
             BuyS.Play();
             
-            btt=GameObject.Find("Button"+s).GetComponent<Button>();
+            btt=GameObject.Find("Button"+slot).GetComponent<Button>();
             btt.enabled=true;
 
 

@@ -557,9 +557,9 @@ public partial class MainScript : MonoBehaviour {
 	/// int.Parse throws.
 	/// </summary>
 	public void ButtonCC(){
-		string st = EventSystem.current.currentSelectedGameObject.name.Substring(6, EventSystem.current.currentSelectedGameObject.name.Length-6);
+		string slot = EventSystem.current.currentSelectedGameObject.name.Substring(6, EventSystem.current.currentSelectedGameObject.name.Length-6);
 		// The value stored is the song index behind the slot, not the slot itself.
-		PlayerPrefs.SetInt("BaiChon",ThuTuBai[int.Parse(st)]);
+		PlayerPrefs.SetInt("BaiChon",ThuTuBai[int.Parse(slot)]);
 		AdmobMIRETRA._showBanner ();
 		CanSong.enabled = false;
 	}
