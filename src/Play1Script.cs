@@ -147,41 +147,41 @@ public class Play1Script : MonoBehaviour {
 		tr = new StringReader(textAsset.text);
 		
 		int DaChon;
-		string Score;
+		string noteLine;
 		do {
 			DaChon = int.Parse(tr.ReadLine());
 			TenBai = tr.ReadLine();
 			NgheSi = tr.ReadLine();
-			Score = tr.ReadLine();
+			noteLine = tr.ReadLine();
 		} while (BaiChon_Id!=DaChon);
 		
 		// One token per comma. The token starts two characters after the comma and runs to the
 		// next '"' or ','. For the line ,"ab","c" the commas sit at 0 and 5, and the tokens read
 		// are "ab" and "c".
 		int DD=0;
-		for (int i=0;i<Score.Length;i++) {
-			if (Score[i]==',') {
+		for (int i=0;i<noteLine.Length;i++) {
+			if (noteLine[i]==',') {
 				DD++;
 			}
 		}
-		string[] name = new string[DD];						
+		string[] entries = new string[DD];						
 		for(int i=0; i<DD; i++) {
-			name[i] = string.Empty;
+			entries[i] = string.Empty;
 		}
 		DD=0;
-		for (int i=0;i<Score.Length;i++) {
+		for (int i=0;i<noteLine.Length;i++) {
 			int j=i+2;
-			if (Score[i]==',') {
+			if (noteLine[i]==',') {
 				// A token that reaches the end of the line without a '"' or ',' indexes past its
 				// end and throws.
-				while ((Score[j]!='"') && (Score[j]!=',')) {
-					name[DD] += Score[j];
+				while ((noteLine[j]!='"') && (noteLine[j]!=',')) {
+					entries[DD] += noteLine[j];
 					j++;
 				}
 				DD++;
 			}
 		}
-		BaiDuocChon = name;
+		BaiDuocChon = entries;
 	}
 	/// <summary>
 	/// Awake has already run here: the play counter is bumped, the random column array is built,
@@ -316,20 +316,20 @@ public class Play1Script : MonoBehaviour {
 		// Starting pattern: one black tile per row, at buttons 6, 11, 14 and 20. Button6 is the
 		// tile whose tap starts the round.
 		int SoO = 6;
-		GameObject okibti = GameObject.Find("Button" + SoO);
-		Image imisetmau = okibti.GetComponent<Image>();
+		GameObject tile = GameObject.Find("Button" + SoO);
+		Image imisetmau = tile.GetComponent<Image>();
 		imisetmau.sprite = BlackS;
 		SoO = 11;
-		okibti = GameObject.Find("Button" + SoO);
-		imisetmau = okibti.GetComponent<Image>();
+		tile = GameObject.Find("Button" + SoO);
+		imisetmau = tile.GetComponent<Image>();
 		imisetmau.sprite = BlackS;
 		SoO = 14;
-		okibti = GameObject.Find("Button" + SoO);
-		imisetmau = okibti.GetComponent<Image>();
+		tile = GameObject.Find("Button" + SoO);
+		imisetmau = tile.GetComponent<Image>();
 		imisetmau.sprite = BlackS;
 		SoO = 20;
-		okibti = GameObject.Find("Button" + SoO);
-		imisetmau = okibti.GetComponent<Image>();
+		tile = GameObject.Find("Button" + SoO);
+		imisetmau = tile.GetComponent<Image>();
 		imisetmau.sprite = BlackS;
 		BaiChon_Id = PlayerPrefs.GetInt("BaiChon");
 		// Id 0 means "random among unlocked songs". An unlocked song has "Buy<id>" set to 1.
@@ -369,11 +369,11 @@ public class Play1Script : MonoBehaviour {
 		// Each note character becomes a two-digit key number through CharToNum. ChuyenMau then
 		// reads these back in pairs.
 		for (int u = 0; u < BaiDuocChon.Length; u++) {
-			string okok = string.Empty;
+			string keys = string.Empty;
 			for (int v = 0; v < BaiDuocChon[u].Length; v++) {
-				okok += CharToNum(BaiDuocChon[u][v]);
+				keys += CharToNum(BaiDuocChon[u][v]);
 			}
-			BaiDuocChon[u] = okok;
+			BaiDuocChon[u] = keys;
 		}
 		// Sources 0..3 are the UI sounds. Piano notes start at index 4.
 		ClickS = Au[0];
@@ -1830,20 +1830,20 @@ public class Play1Script : MonoBehaviour {
 		if (KTPhim1 && Time.time-TGPhim1>TGGiuaHaiPhim) {
 			Speed = 0f;
 			float DNN = 99999;
-			int okok = 1;
+			int lowest = 1;
 			for (int x = 1; x < 21; x++) {
 				gox = GameObject.Find("Button" + x);
 				imx = gox.GetComponent<Image>();
 				if (imx.sprite == BlackS) {
 					if (gox.transform.position.y<DNN) {
 						DNN = gox.transform.position.y;
-						okok = x; 
+						lowest = x; 
 					}
 				}
 			}
 			
 			KTPhim1 = false;
-			ButtonBiBlink = "Button"+okok;
+			ButtonBiBlink = "Button"+lowest;
 			MauBiBlink = BlackS;
 			BDDemBlink = Time.time;
 			KTBlink = true;

@@ -161,44 +161,44 @@ public class Play2Script : MonoBehaviour {
         
 		int idBai;
 
-		string holdText;
+		string noteLine;
         do
         {
             string sData = tr.ReadLine();
             idBai = Int32.Parse(sData);
             TenBai = tr.ReadLine();
 			NgheSi = tr.ReadLine();
-			holdText = tr.ReadLine();
+			noteLine = tr.ReadLine();
 			
 		} while (BaiChon_Id != idBai);
-        idBai = 0;
-		for (int i = 0; i < holdText.Length; i++)
+        int DD = 0;
+		for (int i = 0; i < noteLine.Length; i++)
 		{
-			if (holdText[i] == ',')
+			if (noteLine[i] == ',')
 			{
-				idBai++;
+				DD++;
 			}
 		}
-		string[] List = new string[idBai];
-		for (int j = 0; j < idBai; j++)
+		string[] entries = new string[DD];
+		for (int j = 0; j < DD; j++)
 		{
-			List[j] = string.Empty;
+			entries[j] = string.Empty;
 		}
-		idBai = 0;
-		for (int k = 0; k < holdText.Length; k++)
+		DD = 0;
+		for (int k = 0; k < noteLine.Length; k++)
 		{
 			int l = k + 2;
-			if (holdText[k] == ',')
+			if (noteLine[k] == ',')
 			{
-				while (holdText[l] != '"' && holdText[l] != ',')
+				while (noteLine[l] != '"' && noteLine[l] != ',')
 				{
-					List[idBai] += holdText[l];
+					entries[DD] += noteLine[l];
 					l++;
 				}
-				idBai++;
+				DD++;
 			}
 		}
-		BaiDuocChon = List;
+		BaiDuocChon = entries;
 	
         
     }
@@ -384,14 +384,14 @@ public class Play2Script : MonoBehaviour {
 					SoBaiUnlock++;
 				}
 			}
-			int tree = UnityEngine.Random.Range(1, SoBaiUnlock + 1);
-			int num = 0;
+			int ThuTu = UnityEngine.Random.Range(1, SoBaiUnlock + 1);
+			int ThuTuBien = 0;
 			for (int j = 1; j < TongSoBaiHat; j++)
 			{
 				if (PlayerPrefs.GetInt("Buy" + j.ToString()) == 1)
 				{
-					num++;
-					if (num == tree)
+					ThuTuBien++;
+					if (ThuTuBien == ThuTu)
 					{
 						for (int j2 = 0; j2 < TongSoBaiHat; j2++)
 						{
