@@ -191,8 +191,6 @@ public class Play1Script : MonoBehaviour {
 
 		for (int B=0; B<61; B++) {
 			BienChayAu[B] = 0;
-			for (int C=0; C<8; C++) {
-			}
 		}
 		AdmobVNTIS._showBanner();
 		kthienqc = false;
@@ -209,8 +207,6 @@ public class Play1Script : MonoBehaviour {
 			gox = GameObject.Find("Button" + tt);
 			imx = gox.GetComponent<Image>();
 			imx.sprite = WhiteS;
-		}
-		if (PlayerPrefs.GetInt("EasyMode")==1) {
 		}
 		// Each achievement has its own "UnN" flag. It is set before the report, so an achievement
 		// is sent at most once even if the report fails. "SoLanPlayNew" already includes this
@@ -352,11 +348,7 @@ public class Play1Script : MonoBehaviour {
 				if (PlayerPrefs.GetInt("Buy" + o) == 1) {
 					ThuTuBien++;
 					if (ThuTuBien==ThuTu) {
-						for (int tt=0; tt<TongSoBaiHat; tt++) {
-							if (tt==o) {
-								BaiChon_Id = tt;
-							}
-						}
+						BaiChon_Id = o;
 					}
 				}
 			}
@@ -385,11 +377,9 @@ public class Play1Script : MonoBehaviour {
 	void Awake() {
 		
 		Application.targetFrameRate = 85;
-		string soo="s";
 		// "Piano" 0 selects the second sound bank. 488 = 61*8 shifts every note index past the
 		// first bank of 61 keys by 8 sources.
 		if (PlayerPrefs.GetInt("Piano")==0) {
-			soo="g";
 			chedosound = 488;
 		}
 		else {

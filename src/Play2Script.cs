@@ -164,8 +164,7 @@ public class Play2Script : MonoBehaviour {
 		string noteLine;
         do
         {
-            string sData = tr.ReadLine();
-            idBai = Int32.Parse(sData);
+            idBai = Int32.Parse(tr.ReadLine());
             TenBai = tr.ReadLine();
 			NgheSi = tr.ReadLine();
 			noteLine = tr.ReadLine();
@@ -393,13 +392,7 @@ public class Play2Script : MonoBehaviour {
 					ThuTuBien++;
 					if (ThuTuBien == ThuTu)
 					{
-						for (int j2 = 0; j2 < TongSoBaiHat; j2++)
-						{
-							if (j2 == j)
-							{
-								BaiChon_Id = j2;
-							}
-						}
+						BaiChon_Id = j;
 					}
 				}
 			}
@@ -477,12 +470,11 @@ public class Play2Script : MonoBehaviour {
 
     void Init(string[] bdc)
     {
-        int idBai = (DoDaiBai = bdc.Length);
-        MotHai = new int[idBai];
-        int i;
+        DoDaiBai = bdc.Length;
+        MotHai = new int[DoDaiBai];
         if (PlayerPrefs.GetInt("EasyMode") == 0)
         {
-            for (i = 0; i < idBai; i++)
+            for (int i = 0; i < DoDaiBai; i++)
             {
                 if (bdc[i].Length < 2)
                 {
@@ -500,7 +492,7 @@ public class Play2Script : MonoBehaviour {
         }
         else
         {
-            for (i = 0; i < idBai; i++)
+            for (int i = 0; i < DoDaiBai; i++)
             {
                 MotHai[i] = 1;
             }
@@ -776,8 +768,7 @@ public class Play2Script : MonoBehaviour {
 	{
 		for (int i = 0; i < BaiDuocChon[BienChay].Length; i++)
 		{
-			char notes = BaiDuocChon[BienChay][i];
-			PlayPiano(notes);
+			PlayPiano(BaiDuocChon[BienChay][i]);
 		}
 	
 		Kt5 = false;
