@@ -1792,7 +1792,7 @@ public class Play1Script : MonoBehaviour {
 				CanWait.enabled = true;
 				kthiencanwait = true;
         	}
-			if ((Time.time - BDDemBlink>1.4f)&&(kthiencanwait)) {
+			if ((Time.time - BDDemBlink>tgblink)&&(kthiencanwait)) {
 				CanWait.enabled = false;
 				kthiencanwait = false;
 			}

@@ -1005,7 +1005,7 @@ public class Play2Script : MonoBehaviour {
                 CanWait.enabled = true;
                 kthiencanwait = true;
              }
-			if (Time.time - BDDemBlink > 1.4f && (kthiencanwait==true))
+			if (Time.time - BDDemBlink > tgblink && (kthiencanwait==true))
             {
                 CanWait.enabled = false;
                 kthiencanwait = false;
