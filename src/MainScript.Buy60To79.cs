@@ -42,7 +42,7 @@ public partial class MainScript : MonoBehaviour
   // Reached whenever the balance is below 1500; nothing is spent or saved.
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "61" through Substring(9, 2).
  /// </summary>
@@ -64,7 +64,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "62".
  /// </summary>
@@ -86,7 +86,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "63".
  /// </summary>
@@ -108,7 +108,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "64".
  /// </summary>
@@ -130,7 +130,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "65".
  /// </summary>
@@ -152,7 +152,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "66".
  /// </summary>
@@ -174,7 +174,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "67".
  /// </summary>
@@ -196,7 +196,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "68".
  /// </summary>
@@ -218,7 +218,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "69".
  /// </summary>
@@ -240,7 +240,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "70".
  /// </summary>
@@ -262,7 +262,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "71".
  /// </summary>
@@ -284,7 +284,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "72".
  /// </summary>
@@ -306,7 +306,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "73".
  /// </summary>
@@ -328,7 +328,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "74".
  /// </summary>
@@ -350,7 +350,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "75".
  /// </summary>
@@ -372,7 +372,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "76".
  /// </summary>
@@ -394,7 +394,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "77".
  /// </summary>
@@ -416,7 +416,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "78".
  /// </summary>
@@ -438,7 +438,7 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  /// <summary>
  /// Same flow as ButtonBuy60CL; the name yields "79", the highest ThuTuBai index used here.
  /// </summary>
@@ -460,6 +460,6 @@ public partial class MainScript : MonoBehaviour
  }else{
   CanADS.enabled = true;
  }
- }//F
+ }
  
 }
